@@ -29,26 +29,26 @@ public class CameraController : MonoBehaviour
     }
 
 
-    IEnumerator FadeToBlack(bool fadeToBlack, float fadeSpeed)
+    IEnumerator FadeToBlack(bool fadeToBlack, float duration)
     {
         float elapsedTime = 0.0f;
 
         if (fadeToBlack)
         {
-            while (elapsedTime < fadeSpeed)
+            while (elapsedTime < duration)
             {
                 elapsedTime += Time.deltaTime;
-                blackOutSquare.color = Color.Lerp(Color.clear, Color.black, (elapsedTime / fadeSpeed));
+                blackOutSquare.color = Color.Lerp(Color.clear, Color.black, (elapsedTime / duration));
                 yield return null;
             }
 
             yield break;
         }
 
-        while (elapsedTime < fadeSpeed)
+        while (elapsedTime < duration)
         {
             elapsedTime += Time.deltaTime;
-            blackOutSquare.color = Color.Lerp(Color.black, Color.clear, (elapsedTime / fadeSpeed));
+            blackOutSquare.color = Color.Lerp(Color.black, Color.clear, (elapsedTime / duration));
             yield return null;
         }
     }
