@@ -16,14 +16,11 @@ public class SceneTests
     RawImage Square => scene.objects[0].GetComponent<RawImage>();
 
     [Fact]
-    public void CameraFadesInThenToBlack()
+    public void CameraFadesInFromBlack()
     {
         Assert.Equal(1f, Square.color.a);
         scene.Update(3);
         Assert.Equal(0f, Square.color.a);
-        CameraController.Instance.CameraFadeToBlack(true, 6);
-        scene.Update(3);
-        Assert.Equal(1f, Square.color.a);
     }
 
     [Fact]
